@@ -1,0 +1,7 @@
+namespace LuaFramework
+{
+	public class GameMachineManager : Manager
+	{
+		public GameStateMachine CreateMachine() => new GameStateMachine();
+	}
+}
