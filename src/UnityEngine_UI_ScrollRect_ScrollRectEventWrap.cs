@@ -1,9 +1,5 @@
 public class UnityEngine_UI_ScrollRect_ScrollRectEventWrap
 {
-	public UnityEngine_UI_ScrollRect_ScrollRectEventWrap()
-	{
-	}
- 
 	public static void Register(LuaInterface.LuaState L)
 	{
 		// Registering the base type lets scripts reach members inherited from UnityEvent<Vector2>.
